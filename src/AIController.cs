@@ -51,7 +51,7 @@ public class AIController : MonoBehaviour {
 	}
 
 	private void DoAttack(){
-		float chance = UnityEngine.Random.Range(0, 1);
+		float chance = UnityEngine.Random.Range(0f, 1f);
 		if (chance < aiData.triggerChance) {
 			Vector3 origin = character.transform.position;
 			Vector3 center = Vector3.zero;

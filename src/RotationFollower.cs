@@ -1,6 +1,7 @@
 /*
- * Every frame, this turns a list of attached transforms by how far this object has rotated away
- * from a reference angle. The parent axis chooses which of this object's Euler angles is read.
+ * Every frame, this sets each attached transform to its own reference angle plus how far this
+ * object has rotated away from a reference angle. The parent axis chooses which of this object's
+ * Euler angles is read.
  * Each unit's own axis chooses which of that unit's Euler angles receives the difference, and its
  * other two angles are carried over unchanged. RotationFollowUnit is the serializable per-object
  * entry that is edited in the inspector, and RotationFollower walks that list in Update.
@@ -47,9 +48,9 @@ public class RotationFollower : MonoBehaviour
     public List<RotationFollowUnit> RotationFollowUnitList;
 
     /// <summary>
-    /// Each unit's new angle is its current angle plus (parent angle − initRotation). This is read
-    /// fresh and added again on every frame. Example: parent axis Y at 30, initRotation 10 and unit
-    /// axis Z at 5 give a unit Z of 25 this frame, then 45 on the next if nothing else changes.
+    /// Each unit's new angle is its own initRotation plus (parent angle − initRotation), the same
+    /// on every frame while the parent holds. Example: parent axis Y at 30, initRotation 10 and unit
+    /// axis Z with initRotation 5 give a unit Z of 25 on every frame.
     /// Unity reports eulerAngles in the range 0 to 360, so a parent at −10 degrees reads as 350
     /// here.
     /// </summary>
@@ -68,13 +69,13 @@ public class RotationFollower : MonoBehaviour
                         case Axis.X:
                             // The rotation is rebuilt from the unit's world Euler angles, so this
                             // writes world rotation, not local rotation.
-                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x + (transform.rotation.eulerAngles.x - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
+                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].initRotation + (transform.rotation.eulerAngles.x - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
                             break;
                         case Axis.Y:
-                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].unit.rotation.eulerAngles.y + (transform.rotation.eulerAngles.x - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
+                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].initRotation + (transform.rotation.eulerAngles.x - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
                             break;
                         case Axis.Z:
-                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].unit.rotation.eulerAngles.z + (transform.rotation.eulerAngles.x - initRotation)));
+                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].initRotation + (transform.rotation.eulerAngles.x - initRotation)));
                             break;
                     }
                     break;
@@ -82,13 +83,13 @@ public class RotationFollower : MonoBehaviour
                     switch (RotationFollowUnitList[i].axis)
                     {
                         case Axis.X:
-                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x + (transform.rotation.eulerAngles.y - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
+                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].initRotation + (transform.rotation.eulerAngles.y - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
                             break;
                         case Axis.Y:
-                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].unit.rotation.eulerAngles.y + (transform.rotation.eulerAngles.y - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
+                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].initRotation + (transform.rotation.eulerAngles.y - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
                             break;
                         case Axis.Z:
-                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].unit.rotation.eulerAngles.z + (transform.rotation.eulerAngles.y - initRotation)));
+                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].initRotation + (transform.rotation.eulerAngles.y - initRotation)));
                             break;
                     }
                     break;
@@ -96,13 +97,13 @@ public class RotationFollower : MonoBehaviour
                     switch (RotationFollowUnitList[i].axis)
                     {
                         case Axis.X:
-                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x + (transform.rotation.eulerAngles.z - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
+                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].initRotation + (transform.rotation.eulerAngles.z - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
                             break;
                         case Axis.Y:
-                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].unit.rotation.eulerAngles.y + (transform.rotation.eulerAngles.z - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
+                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].initRotation + (transform.rotation.eulerAngles.z - initRotation), RotationFollowUnitList[i].unit.rotation.eulerAngles.z));
                             break;
                         case Axis.Z:
-                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].unit.rotation.eulerAngles.z + (transform.rotation.eulerAngles.z - initRotation)));
+                            RotationFollowUnitList[i].unit.rotation = Quaternion.Euler(new Vector3(RotationFollowUnitList[i].unit.rotation.eulerAngles.x, RotationFollowUnitList[i].unit.rotation.eulerAngles.y, RotationFollowUnitList[i].initRotation + (transform.rotation.eulerAngles.z - initRotation)));
                             break;
                     }
                     break;

@@ -1,0 +1,8 @@
+/*
+ * One character of the scene; AIController reads its transform.
+ */
+using UnityEngine;
+
+public class Character : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Serializable recharge row, keyed by id for lookup.
+/// </summary>
+[System.Serializable]
+public class RechargeData
+{
+    public string id;
+}

@@ -1,0 +1,11 @@
+/*
+ * The side a character fights on.
+ */
+namespace ZendaRa.StrategyGameKit
+{
+    public enum TeamType
+    {
+        Player,
+        Opponent
+    }
+}
