@@ -22,8 +22,8 @@ public class ScriptTests
     // Loads the shipped asset, and the scene's start prepares it in Awake.
     private static StrategyGameData StartGameData(Action<StrategyGameData> edit = null)
     {
-        StrategyGameData asset = JsonSerializer.Deserialize<StrategyGameData>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "StrategyGameData.json")),
-            new JsonSerializerOptions { IncludeFields = true });
+        StrategyGameData asset = JsonSerializer.Deserialize<StrategyGameData>(
+            File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "StrategyGameData.json")), new JsonSerializerOptions { IncludeFields = true });
         edit?.Invoke(asset);
         GameObject start = new GameObject();
         start.AddComponent<StrategyGameDataLoader>().strategyGameData = asset;
