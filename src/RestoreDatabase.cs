@@ -43,7 +43,7 @@ public class RestoreDatabase : MonoBehaviour
                     StrategyGameData.Instance.characterDataConfig.characterDataDictionary[id].Level
                         = reader.GetInt32(reader.GetOrdinal("level"));
                     StrategyGameData.Instance.characterDataConfig.characterDataDictionary[id].Unlock
-                        = reader.GetInt32(reader.GetOrdinal("unlock")) == 1 ? true : false;
+                        = reader.GetInt32(reader.GetOrdinal("unlock")) == 1;
                 }
             }
             // This is reached only if both reads finish without throwing. Otherwise the file
